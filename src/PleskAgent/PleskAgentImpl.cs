@@ -24,8 +24,7 @@ namespace PleskAgent
 
 		private void initQuickInfoEngine()
 		{
-			var type = typeof (TPsaInfo);
-			var constructor = type.GetConstructor(new[] {m_migrParams.GetType()});
+			var constructor = typeof (TPsaInfo).GetConstructor(new[] {m_migrParams.GetType()});
 			m_psaInfo = (TPsaInfo) constructor.Invoke(new object[] {m_migrParams});
 		}
 
@@ -103,9 +102,9 @@ namespace PleskAgent
 
 		public string GetShallowInfoXml()
 		{
-			string quickInfo = PsaInfo.getShallowInfo();
-			Logger.Debug(String.Format("{0}::GetShallowInfoXml", GetType(), quickInfo));
-			return quickInfo;
+			string shallowInfo = PsaInfo.getShallowInfo();
+			Logger.Debug(String.Format("{0}::GetShallowInfoXml", GetType(), shallowInfo));
+			return shallowInfo;
 		}
 
 		public string GetIPAddressesXml(string selectedAccounts)
